@@ -1,0 +1,93 @@
+using System;
+using System.Windows.Forms;
+using System.Resources;
+using Aktywator.Properties;
+using License;
+using UserPC;
+using System.Reflection;
+
+namespace Aktywator
+{
+    static class Program
+    {
+        /// <summary>
+        /// Main activation dialog. 
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+
+            AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(Library_AssemblyResolve);
+
+            Application.Run(new Apps_dlg());
+        }
+
+
+        static Assembly Library_AssemblyResolve(object sender, ResolveEventArgs args)
+        {
+            string name = args.Name;
+            string[] liba=name.Split(",".ToCharArray());
+            string LIBNAME=liba[0];
+            string target_sufix = GetBuildTarget();
+            if (LIBNAME == "Library")
+            {
+                using (System.IO.Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream("Aktywator.Library_"+target_sufix + ".dll"))
+                {
+                    return Loadstream(stream);
+                }
+            }
+            else if (LIBNAME == "License")
+            {
+
+                using (System.IO.Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream("Aktywator.License_" + target_sufix + ".dll"))
+                {
+                    return Loadstream(stream);
+                }
+            }
+            else if (LIBNAME == "UserPC")
+            {
+                using (System.IO.Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream("Aktywator.UserPC_" + target_sufix + ".dll"))
+                {
+                    return Loadstream(stream);
+                }
+            }
+            else if (LIBNAME == "DBSzansa")
+            {
+                using (System.IO.Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream("Aktywator.DBSzansa_" + target_sufix + ".dll"))
+                {
+                    return Loadstream(stream);
+                }
+            }
+            else if (LIBNAME == "Client")
+            {
+                using (System.IO.Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream("Aktywator.Client_" + target_sufix + ".dll"))
+                {
+                    return Loadstream(stream);
+                }
+            }
+            else
+            {
+                return Assembly.Load("");
+            }
+        }
+        static Assembly Loadstream(System.IO.Stream stream)
+        {
+            byte[] ba = new byte[stream.Length];
+            stream.Read(ba, 0, ba.Length);
+
+            return Assembly.Load(ba);
+        }
+
+        static string GetBuildTarget() 
+        {
+            if (Environment.Is64BitProcess)
+            {
+                return "x64";
+            }
+            return "x86";
+        }
+
+    }
+}

@@ -1,0 +1,50 @@
+namespace Aktywator.Properties
+{
+	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0"), global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+	internal class Resources
+	{
+		private static global::System.Resources.ResourceManager resourceMan;
+		private static global::System.Globalization.CultureInfo resourceCulture;
+		
+		[global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
+		internal Resources()
+		{
+		}
+		
+		[global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+		internal static global::System.Resources.ResourceManager ResourceManager
+		{
+			get
+			{
+				if ((Aktywator.Properties.Resources.resourceMan == null))
+				{
+					global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Aktywator.Properties.Resources", typeof(Resources).Assembly);
+					Aktywator.Properties.Resources.resourceMan = temp;
+				}
+				return Aktywator.Properties.Resources.resourceMan;
+			}
+		}
+		
+		[global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+		internal static global::System.Globalization.CultureInfo Culture
+		{
+			get
+			{
+				return Aktywator.Properties.Resources.resourceCulture;
+			}
+			set
+			{
+				Aktywator.Properties.Resources.resourceCulture = value;
+			}
+		}
+		
+		internal static System.Drawing.Icon Logo
+		{
+			get
+			{
+				object obj = ResourceManager.GetObject("Logo", resourceCulture);
+				return ((System.Drawing.Icon)(obj));
+			}
+		}
+	}
+}
