@@ -69,7 +69,7 @@ namespace Aktywator
             }
             else
             {
-                return Assembly.Load("");
+                return null;
             }
         }
         static Assembly Loadstream(System.IO.Stream stream)

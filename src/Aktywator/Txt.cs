@@ -34,7 +34,7 @@ namespace Aktywator
 
                 string asmLocation=Path.GetDirectoryName(name);
 
-                Assembly aa = Assembly.UnsafeLoadFrom(asmLocation + "\\AktywatorLP.dll");
+                Assembly aa = Assembly.UnsafeLoadFrom(Path.Combine(asmLocation, "AktywatorLP.dll"));
                 
                 resourceManager = new ResourceManager("LP.Properties.Resources", aa);
             }
