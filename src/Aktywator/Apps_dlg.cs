@@ -98,7 +98,11 @@ namespace Aktywator
 
         private string GetSelCode()
         {
-            return "";
+            if (Licences_grid.SelectedRows.Count == 0)
+            {
+                return "";
+            }
+            return ((LicenseReader)Licences_grid.SelectedRows[0].Tag).GetCode().ToString();
         }
 
                 private void Activate_btn_Click(object sender, EventArgs e)

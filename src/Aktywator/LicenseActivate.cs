@@ -28,6 +28,7 @@ namespace Aktywator
         private void checkTheCode()
         {
             CodeExploded exploded = new CodeExploded(_code);
+            exploded.Validate();
                         string s = this._code.ToString();
             string[] parts = s.Split(Code.SEPARATOR.ToCharArray());
             string sp0 = parts[0];
@@ -50,8 +51,6 @@ namespace Aktywator
 
             fs = fs.Replace(",", ".");
             string subtr = fs.Substring(fs.IndexOf(".") + 1, 4);
-
-            exploded.Validate();
         }
 
         private void checkIsWritable()

@@ -21,6 +21,7 @@ namespace Aktywator
 
         private void setApp(int newRowIndex, LicenseReader app)
         {
+            Rows[newRowIndex].Tag = app;
             setAppName(newRowIndex, app.GetApp());
             setModule(newRowIndex, app.GetModule());
             setVersion(newRowIndex, app.GetVersion());
