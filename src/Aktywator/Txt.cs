@@ -9,6 +9,7 @@ namespace Aktywator
     class Txt
     {
         static ResourceManager resourceManager;
+        static bool initTried;
         public static string Get(string ID)
         {
             Txt txt = new Txt();
@@ -18,11 +19,12 @@ namespace Aktywator
 
         private string get(string ID)
         {
-            if (null == resourceManager)
+            if (null == resourceManager && !initTried)
             {
+                initTried = true;
                 initResources();
             }
-            string text = resourceManager.GetString(ID);
+            string text = null == resourceManager ? ID : resourceManager.GetString(ID);
             return text;
         }
 

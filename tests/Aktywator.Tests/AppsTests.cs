@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using License;
@@ -39,6 +40,35 @@ namespace Aktywator.Tests
             {
                 LicenseSaver.Remove("0A1B-2C3D-GD20-0001");
             }
+        }
+
+        [Fact]
+        public void StartWithoutTheLanguagePackShowsTheErrorOnceAndTheTextIds()
+        {
+            // Aktywator loads AktywatorLP.dll once for its process: this start runs in a domain of its own, from a copy without it
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            string copy = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "Aktywator without LP")).FullName;
+            foreach (string file in Directory.GetFiles(bin).Where(f => Path.GetFileName(f) != "AktywatorLP.dll"))
+            {
+                File.Copy(file, Path.Combine(copy, Path.GetFileName(file)), true);
+            }
+            AppDomain domain = AppDomain.CreateDomain("without LP", null, new AppDomainSetup { ApplicationBase = copy });
+            try
+            {
+                domain.DoCallBack(StartWithoutTheLanguagePack);
+                Assert.Equal("1 IDS_AppsLabel", domain.GetData("shown"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        static void StartWithoutTheLanguagePack()
+        {
+            Apps_dlg dlg = null;
+            int boxes = Dialogs.Shown(() => dlg = new Apps_dlg()).Count;
+            AppDomain.CurrentDomain.SetData("shown", boxes + " " + dlg.Text);
         }
 
         [Theory]
