@@ -31,13 +31,13 @@ namespace Aktywator
             setCode(newRowIndex, app.GetCode().ToString());            
         }
 
-        private void setCode(int newRowIndex, String p)
+        private void setCode(int newRowIndex, String code)
         {
-            if (String.IsNullOrWhiteSpace(p)) return;
-            if (p.Length < 4) return;          
+            if (String.IsNullOrWhiteSpace(code)) return;
+            if (code.Length < 4) return;          
 
-            String dis = p.Substring(0, p.Length - 4) + "****";               
-            Rows[newRowIndex].Cells[6].Value = dis;
+            String masked = code.Substring(0, code.Length - 4) + "****";               
+            Rows[newRowIndex].Cells[6].Value = masked;
         }
 
         private void setAppName(int newRowIndex, AppName app)
@@ -55,9 +55,9 @@ namespace Aktywator
             else str = Txt.Get("IDS_All_Modules");
             Rows[newRowIndex].Cells[1].Value = str;
         }
-        private void setVersion(int newRowIndex, AppVer app)
+        private void setVersion(int newRowIndex, AppVer version)
         {
-            Rows[newRowIndex].Cells[2].Value = app.ToString();
+            Rows[newRowIndex].Cells[2].Value = version.ToString();
         }
         private void setLicType(int newRowIndex, LicTypes licType)
         {

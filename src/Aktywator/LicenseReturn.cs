@@ -67,8 +67,8 @@ namespace Aktywator
         private void removeDataBaseStatus()
         {
             CheckRequest request = new CheckRequest(_code.ToString(), new UserPC.PCID().ToString());
-            ClientReturn locko = new ClientReturn();
-            ReturnResponse response = locko.Run(request);
+            ClientReturn returning = new ClientReturn();
+            ReturnResponse response = returning.Run(request);
 
             if (null != response.es)
             {

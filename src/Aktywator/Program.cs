@@ -27,9 +27,8 @@ namespace Aktywator
 
         static Assembly Library_AssemblyResolve(object sender, ResolveEventArgs args)
         {
-            string name = args.Name;
-            string[] liba=name.Split(",".ToCharArray());
-            string LIBNAME=liba[0];
+            string[] nameParts=args.Name.Split(",".ToCharArray());
+            string LIBNAME=nameParts[0];
             string target_sufix = GetBuildTarget();
             if (LIBNAME == "Library")
             {
@@ -74,10 +73,10 @@ namespace Aktywator
         }
         static Assembly Loadstream(System.IO.Stream stream)
         {
-            byte[] ba = new byte[stream.Length];
-            stream.Read(ba, 0, ba.Length);
+            byte[] bytes = new byte[stream.Length];
+            stream.Read(bytes, 0, bytes.Length);
 
-            return Assembly.Load(ba);
+            return Assembly.Load(bytes);
         }
 
         static string GetBuildTarget() 

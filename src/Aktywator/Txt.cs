@@ -12,8 +12,7 @@ namespace Aktywator
         static bool initTried;
         public static string Get(string ID)
         {
-            Txt txt = new Txt();
-            return txt.get(ID);
+            return new Txt().get(ID);
         }
         private Txt() { }
 
@@ -24,21 +23,18 @@ namespace Aktywator
                 initTried = true;
                 initResources();
             }
-            string text = null == resourceManager ? ID : resourceManager.GetString(ID);
-            return text;
+            return null == resourceManager ? ID : resourceManager.GetString(ID);
         }
 
         private void initResources()
         {
             try
             {
-                string name = Assembly.GetExecutingAssembly().Location;
+                string asmLocation=Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
 
-                string asmLocation=Path.GetDirectoryName(name);
-
-                Assembly aa = Assembly.UnsafeLoadFrom(Path.Combine(asmLocation, "AktywatorLP.dll"));
+                Assembly languagePack = Assembly.UnsafeLoadFrom(Path.Combine(asmLocation, "AktywatorLP.dll"));
                 
-                resourceManager = new ResourceManager("LP.Properties.Resources", aa);
+                resourceManager = new ResourceManager("LP.Properties.Resources", languagePack);
             }
             catch (System.Exception e)
             {
