@@ -18,7 +18,7 @@ namespace Aktywator
         {
             this.Text                      = Txt.Get("IDS_AppsLabel");
             learnMore_link.Text            = Txt.Get("IDS_LearnMore");
-                        Activate_btn.Text              = Txt.Get("IDS_Activate");
+            Activate_btn.Text              = Txt.Get("IDS_Activate");
             Return_btn.Text                = Txt.Get("IDS_Return");
             close_btn.Text                 = Txt.Get("IDS_Close");
             Licences_grid.Columns[0].HeaderText = Txt.Get("IDS_Application");
@@ -105,7 +105,7 @@ namespace Aktywator
             return ((LicenseReader)Licences_grid.SelectedRows[0].Tag).GetCode().ToString();
         }
 
-                private void Activate_btn_Click(object sender, EventArgs e)
+        private void Activate_btn_Click(object sender, EventArgs e)
         {
             Activate_dlg dlg = new Activate_dlg();
 
@@ -116,7 +116,8 @@ namespace Aktywator
 
         private void learnMore_link_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            learnMore_link.LinkVisited = true; System.Diagnostics.Process.Start("www.kestrel-software.example");
+            learnMore_link.LinkVisited = true;
+            System.Diagnostics.Process.Start("www.kestrel-software.example");
         }
 
         private void Return_btn_Click(object sender, EventArgs e)
